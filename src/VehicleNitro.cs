@@ -27,6 +27,7 @@ public class VehicleNitro : MonoBehaviour {
 
 
     private void FixedUpdate() {
+        isNitro = Input.GetKey(key);
         // Time.deltaTime here is the fixed step; Unity clamps fillAmount to 0..1, so a full meter
         // drains in 2 seconds.
         if (isNitro) { fillbar.fillAmount                           -= Time.deltaTime * 0.5f; }

@@ -1,0 +1,9 @@
+using UnityEngine;
+
+public class GamePlayScript : MonoBehaviour {
+    public GameObject gameOverPanel;
+
+    public void ShowGameOver () {
+        gameOverPanel.SetActive (true);
+    }
+}
