@@ -20,7 +20,7 @@ public class GameObject {
     public T GetComponent<T> () => parts.OfType<T> ().FirstOrDefault ();
     public T AddComponent<T> () where T : Component, new () { var component = new T { gameObject = this }; parts.Add (component); return component; }
     public void SendMessage (string name, params object[] value) {
-        foreach (var component in parts.ToList ())
+        foreach (var component in parts)
             component.GetType ().GetMethod (name, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic)
                 ?.Invoke (component, value);
     }
