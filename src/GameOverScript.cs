@@ -11,6 +11,7 @@ public class GameOverScript : MonoBehaviour {
         if (other.gameObject.tag == "hurdle" && !isOver) {
             print ("GameoverHurdle");
             FindObjectOfType<GamePlayScript> ().ShowGameOver ();
+            isOver = true;
         }
         // Reaching the finish sets isOver, so hurdles touched afterwards no longer trigger game
         // over.
